@@ -21,7 +21,7 @@ namespace Updater
                 ShellLoader loader = new ShellLoader(info);
                 // The form starts only from inside this callback, so it never appears unless the
                 // loader runs it.
-                loader.Start(args1 =>
+                loader.Start(args =>
                 {
                     // Both settings must be applied before the first window is created;
                     // SetCompatibleTextRenderingDefault throws once any window exists.
